@@ -195,8 +195,6 @@ namespace ConsoleApplication2
                                     double budget6 = budget5 - psu.dollar_price;
                                     if (budget6 <= 0) continue;
                                     // The PSU must exceed CPU plus GPU draw plus 50 W of headroom.
-                                    // The euro search uses 150 W, so the two currencies can pick
-                                    // different PSUs.
                                     if (!psu.enoughPower(cpu.power + gpu.power + 50)) continue;
                                     foreach (ComputerCase cpucase in Cases) //prodotto cartesiano con ComputerCase e ComputerCase by size
                                     {
@@ -276,7 +274,7 @@ namespace ConsoleApplication2
                                 {
                                     double budget6 = budget5 - psu.euro_price;
                                     if (budget6 <= 0) continue;
-                                    if (!psu.enoughPower(cpu.power + gpu.power + 150)) continue;
+                                    if (!psu.enoughPower(cpu.power + gpu.power + 50)) continue;
                                     foreach (ComputerCase cpucase in Cases) //prodotto cartesiano con ComputerCase e ComputerCase by size
                                     {
                                         double budget7 = budget6 - cpucase.euro_price;
