@@ -1,4 +1,3 @@
-using ConsoleApplication2;
 using Xunit;
 
 namespace ConsoleApplication2.Tests
