@@ -55,7 +55,7 @@ namespace ConsoleApplication2
         /// </summary>
         List<Motherboard>[] MobosBySize;
 
-        //These lists hold cartesian product of Cases, Graphics and Mobos, already taking into account both size and currency.
+        //These lists hold the intersections of Cases, Graphics and Mobos, already taking into account both size and currency.
         List<List<ComputerCase>> CasesBySizeAndInCurrency = new List<List<ComputerCase>>(); 
         List<List<Graphic>> GraphicsBySizeAndInCurrency = new List<List<Graphic>>();
         List<List<Motherboard>> MobosBySizeAndInCurrency = new List<List<Motherboard>>();
@@ -133,21 +133,20 @@ namespace ConsoleApplication2
                 RamForMoboEuro[mobo.id] = fitsRequirements(MemoryEuro, requirements);
             }
 
-            //Cartesian products of Cases, Graphics and Mobos with the correct size and currency. (prezzi in dollari first, euros later)
+            //Intersections of Cases, Graphics and Mobos with the correct size and currency, dollars first, euros later.
             for(int i = 0; i < 3; i++)
             {
-                // These filters are intersections despite the name: parts that are both
-                // purchasable in the currency and within the size limit.
-                CasesBySizeAndInCurrency.Add(this.cartesianProduct(CaseDollar, CasesBySize[i]));
-                GraphicsBySizeAndInCurrency.Add(this.cartesianProduct(GPUDollar, GraphicsBySize[i]));
-                MobosBySizeAndInCurrency.Add(this.cartesianProduct(MoboDollar, MobosBySize[i]));
+                // Parts that are both purchasable in the currency and within the size limit.
+                CasesBySizeAndInCurrency.Add(this.intersect(CaseDollar, CasesBySize[i]));
+                GraphicsBySizeAndInCurrency.Add(this.intersect(GPUDollar, GraphicsBySize[i]));
+                MobosBySizeAndInCurrency.Add(this.intersect(MoboDollar, MobosBySize[i]));
             }
 
             for(int i= 3; i < 6; i++)
             {
-                CasesBySizeAndInCurrency.Add(this.cartesianProduct(CaseEuro, CasesBySize[i-3]));
-                GraphicsBySizeAndInCurrency.Add(this.cartesianProduct(GPUEuro, GraphicsBySize[i-3]));
-                MobosBySizeAndInCurrency.Add(this.cartesianProduct(MoboEuro, MobosBySize[i-3]));
+                CasesBySizeAndInCurrency.Add(this.intersect(CaseEuro, CasesBySize[i-3]));
+                GraphicsBySizeAndInCurrency.Add(this.intersect(GPUEuro, GraphicsBySize[i-3]));
+                MobosBySizeAndInCurrency.Add(this.intersect(MoboEuro, MobosBySize[i-3]));
             }
 
         }
@@ -172,13 +171,13 @@ namespace ConsoleApplication2
                 double budget1 = budget - cpu.dollar_price;
                 // At least 100 must remain after the CPU, otherwise the CPU is skipped.
                 if (budget1 <= 100) continue;
-                foreach(Motherboard mobo in cartesianProduct(Mobos, MotherboardForCPUDollar[cpu.id])) //prodotto cartesiano con Mobo e Mobo By Size
+                foreach(Motherboard mobo in intersect(Mobos, MotherboardForCPUDollar[cpu.id])) //intersezione di Mobo e Mobo By Size
                 {
                     double budget2 = budget1 - mobo.dollar_price;
                     // Each step rejects a combination that reaches zero or below, so the total
                     // cost always stays strictly below the budget.
                     if (budget2 <= 0) continue;
-                    foreach(Graphic gpu in cartesianProduct(Graphics, GraphicsForCPUDollar[cpu.id])) //prodotto cartesiano con Graphics e Graphics by size
+                    foreach(Graphic gpu in intersect(Graphics, GraphicsForCPUDollar[cpu.id])) //intersezione di Graphics e Graphics by size
                     {
                         double budget3 = budget2 - gpu.dollar_price;
                         if (budget3 <= 0) continue;
@@ -196,7 +195,7 @@ namespace ConsoleApplication2
                                     if (budget6 <= 0) continue;
                                     // The PSU must exceed CPU plus GPU draw plus 50 W of headroom.
                                     if (!psu.enoughPower(cpu.power + gpu.power + 50)) continue;
-                                    foreach (ComputerCase cpucase in Cases) //prodotto cartesiano con ComputerCase e ComputerCase by size
+                                    foreach (ComputerCase cpucase in Cases) //intersezione di ComputerCase e ComputerCase by size
                                     {
                                         double budget7 = budget6 - cpucase.dollar_price;
                                         if (budget7 <= 0) continue;
@@ -254,11 +253,11 @@ namespace ConsoleApplication2
                 // The same 100 threshold is applied here, measured in euros.
                 if (budget1 <= 100) continue;
 
-                foreach (Motherboard mobo in cartesianProduct(Mobos, MotherboardForCPUEuro[cpu.id])) //prodotto cartesiano con Mobo e Mobo By Size
+                foreach (Motherboard mobo in intersect(Mobos, MotherboardForCPUEuro[cpu.id])) //intersezione di Mobo e Mobo By Size
                 {
                     double budget2 = budget1 - mobo.euro_price;
                     if (budget2 <= 0) continue;
-                    foreach (Graphic gpu in cartesianProduct(Graphics, GraphicsForCPUEuro[cpu.id])) //prodotto cartesiano con Graphics e Graphics by size
+                    foreach (Graphic gpu in intersect(Graphics, GraphicsForCPUEuro[cpu.id])) //intersezione di Graphics e Graphics by size
                     {
                         double budget3 = budget2 - gpu.euro_price;
                         if (budget3 <= 0) continue;
@@ -275,7 +274,7 @@ namespace ConsoleApplication2
                                     double budget6 = budget5 - psu.euro_price;
                                     if (budget6 <= 0) continue;
                                     if (!psu.enoughPower(cpu.power + gpu.power + 50)) continue;
-                                    foreach (ComputerCase cpucase in Cases) //prodotto cartesiano con ComputerCase e ComputerCase by size
+                                    foreach (ComputerCase cpucase in Cases) //intersezione di ComputerCase e ComputerCase by size
                                     {
                                         double budget7 = budget6 - cpucase.euro_price;
                                         if (budget7 <= 0) continue;
@@ -373,7 +372,7 @@ namespace ConsoleApplication2
         /// <param name="toCompare1">First list.</param>
         /// <param name="toCompare2">Second list.</param>
         /// <returns>List of elements that the two lists have in their intersection</returns>
-        private List<T> cartesianProduct<T>(List<T> toCompare1, List<T> toCompare2) where T : Part
+        private List<T> intersect<T>(List<T> toCompare1, List<T> toCompare2) where T : Part
         {
             List<T> result = new List<T>();
             foreach (T first in toCompare1)
