@@ -109,7 +109,6 @@ namespace ConsoleApplication2
                     double euro = Double.Parse(mobo.euro_price, System.Globalization.CultureInfo.InvariantCulture);
                     // The board score is already an int in the JSON, so it is not parsed. Only the
                     // OC text can make a board fail here.
-                    double score = mobo.score;
                     double oc = Double.Parse(mobo.OC, System.Globalization.CultureInfo.InvariantCulture);
                     // mobo.memory is passed as the board's RAM type, which Memory.fitsRequirements
                     // matches against ram_type.
@@ -131,8 +130,7 @@ namespace ConsoleApplication2
                     double euro = Double.Parse(drive.euro_price, System.Globalization.CultureInfo.InvariantCulture);
                     // Drive, memory and case scores are ints in the JSON, so only a bad price
                     // string drops these entries.
-                    double performance = (double)drive.performance;
-                    Drive d = new Drive(drive.id, drive.name, dollar, euro, performance, drive.capacity, drive.disk_type, gaming_weights[4], workstation_weights[4]);
+                    Drive d = new Drive(drive.id, drive.name, dollar, euro, drive.performance, drive.capacity, drive.disk_type, gaming_weights[4], workstation_weights[4]);
                     DrivesBase.Add(d);
                 }
                 catch (FormatException) { continue; }
@@ -147,8 +145,7 @@ namespace ConsoleApplication2
                 {
                     double dollar = Double.Parse(mem.dollar_price, System.Globalization.CultureInfo.InvariantCulture);
                     double euro = Double.Parse(mem.euro_price, System.Globalization.CultureInfo.InvariantCulture);
-                    double score = (double)mem.score;
-                    Memory memory = new Memory(mem.id, mem.name, mem.ram_type, dollar, euro, mem.sticks, mem.capacity, score, gaming_weights[3], workstation_weights[3]);
+                    Memory memory = new Memory(mem.id, mem.name, mem.ram_type, dollar, euro, mem.sticks, mem.capacity, mem.score, gaming_weights[3], workstation_weights[3]);
                     MemoriesBase.Add(memory);
                 }
                 catch (FormatException) { continue; }
@@ -164,9 +161,6 @@ namespace ConsoleApplication2
                 {
                     double dollar = Double.Parse(cpucase.dollar_price, System.Globalization.CultureInfo.InvariantCulture);
                     double euro = Double.Parse(cpucase.euro_price, System.Globalization.CultureInfo.InvariantCulture);
-                    double score = (double)cpucase.performance;
-                    // The case is built with the raw int performance. The parsed double score just
-                    // above is not used.
                     ComputerCase ccase = new ComputerCase(cpucase.id, cpucase.name, dollar, euro, cpucase.size, cpucase.performance, gaming_weights[5], workstation_weights[5]);
                     CasesBase.Add(ccase);
                 }

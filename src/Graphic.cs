@@ -31,7 +31,7 @@ namespace ConsoleApplication2
         /// </summary>
         public override bool fitsRequirements(double[] requirements)
         {
-            double cpu_performance = (double)requirements[0];
+            double cpu_performance = requirements[0];
             if (requirements[1] == this.id) { return true; }
             if (this.dollar_price == 0 && this.euro_price == 0) { return false; }
             return (this.cpu_average <= cpu_performance);
